@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ColliderEnabler : MonoBehaviour {
+
+    public BoxCollider nextCollider;
+
+    public void enableNextCollider()
+    {
+        nextCollider.enabled = true;
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Swimmer : MonoBehaviour {
+
+    public int currentLap;
+    public bool isSwimmerReached;
+}
