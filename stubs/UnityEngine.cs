@@ -60,7 +60,6 @@ public class Transform { public Quaternion rotation, localRotation; public Vecto
 public struct Quaternion { public float z; }
 
 public record struct Vector3(float x, float y, float z);
-
 public record struct Vector4(float x, float y, float z, float w);
 
 public class Renderer : Component { public Material material = new(); }
@@ -89,11 +88,8 @@ public class AudioSource : Behaviour {
 public class Animation : Behaviour { public void Play(string animation) { } }
 
 public class Collider : Behaviour { }
-
 public class BoxCollider : Collider { }
-
 public class Rigidbody : Component { }
-
 public class Collision { }
 
 public class WaitForSeconds {

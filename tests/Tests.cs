@@ -14,7 +14,7 @@ public class Tests {
 		var sound = new GameObject("Whistle").AddComponent<AudioSource>().gameObject.AddComponent<PlaySound>();
 		sound.PlayCompleteSound("0.5");
 		sound.PlayCompleteSound(2);
-		Assert.Matches("after 22050 samples\\s+.* after 88200 samples", output.ToString());
+		Assert.Matches("(?s)after 22050 samples.+after 88200 samples", output.ToString());
 	}
 
 	[Fact]
@@ -47,15 +47,14 @@ public class Tests {
 	[Fact]
 	public void FinishReportsPlacesAndStopsTheOpponent() {
 		new GameObject("GameController").AddComponent<GameController>();
-		foreach (int place in new[] { 1, 2 }) {
-			GameObject opponent = Example.Opponent("Finisher " + place);
+		foreach (GameObject opponent in new[] { Example.Opponent("Finisher 1"), Example.Opponent("Finisher 2") }) {
 			opponent.transform.localPosition = new Vector3(2, 0, 7);
 			opponent.SendMessage("OnTriggerEnter", Example.Zones()[6]);
-			Assert.Contains($"Finisher {place} finished in position {place}", output.ToString());
 			var mover = opponent.GetComponent<SWS.splineMove>();
 			Assert.Equal((2f, false), (mover.speed, mover.enabled));
 			Assert.Null(opponent.GetComponent<Rigidbody>());
 			Assert.Equal(new Vector3(2, -1.48f, 7), opponent.transform.localPosition);
 		}
+		Assert.Matches("(?s)Finisher 1 finished in position 1.+Finisher 2 finished in position 2", output.ToString());
 	}
 }
