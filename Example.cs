@@ -6,7 +6,7 @@ public static class Example {
 	public static void Main() {
 		new GameObject("Whistle").AddComponent<AudioSource>().gameObject.AddComponent<PlaySound>().PlayCompleteSound("0.5");
 		var water = new GameObject("Water");
-		Material material = water.AddComponent<Renderer>().material;
+		var material = water.AddComponent<Renderer>().material;
 		material.SetVector("_WaveAndDistance", new Vector4(0, 0, 0, 5));
 		water.AddComponent<WaveScroller>();
 		Time.deltaTime = 0.02f;

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -7,7 +6,7 @@ using Xunit;
 public class Tests {
 	readonly System.IO.StringWriter output = new();
 
-	public Tests() => Console.SetOut(output);
+	public Tests() => System.Console.SetOut(output);
 
 	[Fact]
 	public void SoundDelayTurnsIntoSamples() {
@@ -20,7 +19,7 @@ public class Tests {
 	[Fact]
 	public void WavesDriftWithTheirStrength() {
 		var water = new GameObject("Water");
-		Material material = water.AddComponent<Renderer>().material;
+		var material = water.AddComponent<Renderer>().material;
 		material.SetVector("_WaveAndDistance", new Vector4(1, 1, 3, 5));
 		water.AddComponent<WaveScroller>();
 		Time.deltaTime = 0.1f;
@@ -47,9 +46,10 @@ public class Tests {
 	[Fact]
 	public void FinishReportsPlacesAndStopsTheOpponent() {
 		new GameObject("GameController").AddComponent<GameController>();
+		BoxCollider finish = Example.Zones()[6];
 		foreach (GameObject opponent in new[] { Example.Opponent("Finisher 1"), Example.Opponent("Finisher 2") }) {
 			opponent.transform.localPosition = new Vector3(2, 0, 7);
-			opponent.SendMessage("OnTriggerEnter", Example.Zones()[6]);
+			opponent.SendMessage("OnTriggerEnter", finish);
 			var mover = opponent.GetComponent<SWS.splineMove>();
 			Assert.Equal((2f, false), (mover.speed, mover.enabled));
 			Assert.Null(opponent.GetComponent<Rigidbody>());
