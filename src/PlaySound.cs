@@ -15,7 +15,7 @@ public class PlaySound : MonoBehaviour
 	
 	public virtual void  PlayCompleteSound(object delay)
 	{
-		var source = (AudioSource) this.GetComponent(typeof(AudioSource));
+		var source = this.GetComponent<AudioSource>();
 		object delayText = delay;
 		if (!(delay is string)) delayText = RuntimeServices.Coerce(delayText, typeof(string));
 		// Play takes its delay in samples: 0.5 seconds at 44100 gives 22050.

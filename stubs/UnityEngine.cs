@@ -48,7 +48,6 @@ public class Component : Object {
 	public GameObject gameObject;
 	public string tag => gameObject.tag;
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
-	public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
 }
 
 public class Behaviour : Component { public bool enabled = true; }
