@@ -19,6 +19,6 @@ public class WaveScroller : MonoBehaviour
 		// Drift grows with strength w: each second x rises and y falls by up to 0.1 times w.
 		lOffset.x += Time.deltaTime * 0.1f * lScale * UnityEngine.Random.value;
 		lOffset.y -= Time.deltaTime * 0.1f * lScale * UnityEngine.Random.value;
-		this.GetComponent<Renderer>().material.SetVector("_WaveAndDistance", new Vector4(lOffset.x, lOffset.y, lOffset.z, lOffset.w));
+		this.GetComponent<Renderer>().material.SetVector("_WaveAndDistance", lOffset);
 	}
 }
