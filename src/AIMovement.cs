@@ -46,7 +46,7 @@ public class AIMovement : MonoBehaviour {
         }else if(other.tag == "JumpCollider")
         {
             print("Jump collider opponent:" + gameObject.name);
-            // Turning the zone's collider off makes it fire once for every swimmer, not once per
+            // Turning the zone's collider off makes it fire once for all swimmers, not once per
             // swimmer.
             other.GetComponent<BoxCollider>().enabled = false;
             gameObject.GetComponent<Animator>().SetTrigger("Jump");
